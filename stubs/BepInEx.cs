@@ -18,16 +18,16 @@ namespace BepInEx
         public string Name { get; }
         public string Version { get; }
 
-        public BepInPlugin(string GUID, string Name, string Version)
+        public BepInPlugin(string guid, string name, string version)
         {
-            this.GUID = GUID; this.Name = Name; this.Version = Version;
+            GUID = guid; Name = name; Version = version;
         }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class BepInDependency : Attribute
     {
-        public BepInDependency(string DependencyGUID) { }
+        public BepInDependency(string dependencyGuid) { }
     }
 
     public abstract class BaseUnityPlugin : MonoBehaviour
