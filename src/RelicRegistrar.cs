@@ -287,7 +287,7 @@ namespace WelraLio
             wear.m_health = 1000f;
             // Exempts the piece from wear when it is not under a roof, so banners placed outdoors
             // do not decay.
-            wear.m_noRoofWear = true;
+            wear.m_noRoofWear = false;
 
             // Built the same way as the place effects. Missing sound or visual prefabs are
             // skipped, and with both missing the array is empty.

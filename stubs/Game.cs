@@ -36,6 +36,7 @@ public class Piece : MonoBehaviour
 public class WearNTear : MonoBehaviour
 {
     public float m_health;
+    // Set, the piece wears down while no roof is above it.
     public bool m_noRoofWear;
     public EffectList m_destroyedEffect;
 }

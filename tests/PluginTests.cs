@@ -75,7 +75,7 @@ namespace WelraLio.Tests
                 Assert.True(prefab.GetComponent<ZNetView>().m_persistent && prefab.GetComponent<ZNetView>().m_syncInitialScale);
                 Assert.NotNull(prefab.GetComponent<ZSyncTransform>());
                 Assert.Equal((reg.DisplayName, reg.Description, false), (custom.Piece.m_name, custom.Piece.m_description, custom.Piece.m_groundOnly));
-                Assert.Equal((1000f, true), (prefab.GetComponent<WearNTear>().m_health, prefab.GetComponent<WearNTear>().m_noRoofWear));
+                Assert.Equal((1000f, false), (prefab.GetComponent<WearNTear>().m_health, prefab.GetComponent<WearNTear>().m_noRoofWear));
                 Assert.Equal(reg.PrefabName, custom.Piece.m_icon.name);
             }
         }
