@@ -261,8 +261,8 @@ namespace WelraLio
             }
 
             // ==================== SFX / VFX for Place and Destroy ====================
-            SFX_VFX_Registry.GetEffects(reg.PrefabName, out GameObject placeSfx, out GameObject placeVfx,
-                                     out GameObject destroySfx, out GameObject destroyVfx);
+            SFX_VFX_Registry.GetEffects(reg.PrefabName, out GameObject placeVfx, out GameObject placeSfx,
+                                     out GameObject destroyVfx, out GameObject destroySfx);
 
             // Place effects (Piece)
             var placeList = new EffectList();
@@ -270,8 +270,8 @@ namespace WelraLio
             // registry is simply left out. With neither present, the result is an empty array,
             // which means no place effect.
             var placeEffects = new List<EffectList.EffectData>();
-            if (placeSfx != null) placeEffects.Add(new EffectList.EffectData { m_prefab = placeSfx, m_enabled = true });
             if (placeVfx != null) placeEffects.Add(new EffectList.EffectData { m_prefab = placeVfx, m_enabled = true });
+            if (placeSfx != null) placeEffects.Add(new EffectList.EffectData { m_prefab = placeSfx, m_enabled = true });
             // Replaces any place effect the prefab already had with the registry's effects, even
             // when that array is empty.
             placeList.m_effectPrefabs = placeEffects.ToArray();
@@ -293,8 +293,8 @@ namespace WelraLio
             // skipped, and with both missing the array is empty.
             var destroyList = new EffectList();
             var destroyEffects = new List<EffectList.EffectData>();
-            if (destroySfx != null) destroyEffects.Add(new EffectList.EffectData { m_prefab = destroySfx, m_enabled = true });
             if (destroyVfx != null) destroyEffects.Add(new EffectList.EffectData { m_prefab = destroyVfx, m_enabled = true });
+            if (destroySfx != null) destroyEffects.Add(new EffectList.EffectData { m_prefab = destroySfx, m_enabled = true });
             destroyList.m_effectPrefabs = destroyEffects.ToArray();
             // Overwrites the prefab's own destroyed effect with the registry's effects.
             wear.m_destroyedEffect = destroyList;
