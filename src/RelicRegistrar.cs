@@ -6,7 +6,6 @@ using Jotunn;
 using Jotunn.Configs;
 using Jotunn.Managers;
 using Jotunn.Entities;
-using Jotunn.Utils;
 
 namespace WelraLio
 {

@@ -1,13 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO.Compression;
-using System.Runtime.CompilerServices;
-using BepInEx;
-using Jotunn.Configs;
-using Jotunn.Entities;
-using Jotunn.Extensions;
-using Jotunn.Managers;
-using Jotunn.Utils;
 using UnityEngine;
 
 

@@ -94,8 +94,3 @@ namespace Jotunn.Managers
             PieceManager.Instance.GetPiece(name)?.PiecePrefab ?? ZNetScene.instance?.GetPrefab(name);
     }
 }
-
-// src/ imports these namespaces; the members it would use there are not called.
-namespace Jotunn.Extensions { internal static class NamespaceMarker { } }
-
-namespace Jotunn.Utils { internal static class NamespaceMarker { } }
