@@ -1,5 +1,4 @@
 // WelraLio 
-// src/core/RelicRegistrar.cs
 using System.Collections.Generic;
 using UnityEngine;
 using Jotunn;

@@ -27,20 +27,20 @@ namespace WelraLio
 
         private void Awake()
         {
-            // 1. Initialize Harmony
+            // Initialize Harmony
             var harmony = new Harmony("syrino.regions.harmony");
             harmony.PatchAll();
 
-            // 2. Setup Hammer UI Tab
+            // Setup Hammer UI Tab
             PlayerPreferredCategory = Config.Bind("UI", "CustomHammerTab", "WelraLio", "Custom hammer tab category name");
             // The category is read once at startup; changing the config value takes effect only
             // after a restart.
             PieceManager.Instance.AddPieceCategory(PlayerPreferredCategory.Value);
 
-            // 3. Initialize Rune Colors
+            // Initialize Rune Colors
             BannerLightRegistry.Initialize(Config);
 
-            // 4. Load Embedded AssetBundle (Case-Insensitive)
+            // Load Embedded AssetBundle (Case-Insensitive)
             Assembly currentAssembly = Assembly.GetExecutingAssembly();
             string resourceName = currentAssembly.GetManifestResourceNames()
                 .FirstOrDefault(r => r.ToLower().Contains("regions"));
@@ -70,7 +70,7 @@ namespace WelraLio
             // are registered in this session.
             if (relicsBundle == null) { Logger.LogError("Failed to load AssetBundle from embedded resource!"); return; }
 
-            // 5. Hook into Jotunn's OnPrefabsRegistered
+            // Hook into Jotunn's OnPrefabsRegistered
             PrefabManager.OnPrefabsRegistered += RegisterNow;
         }
 
