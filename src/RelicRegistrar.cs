@@ -318,15 +318,12 @@ namespace WelraLio
             // has no such sprite, the prefab's existing icon is kept.
             if (icon != null) piece.m_icon = icon;
 
-            // Crafting station
-            string station = "piece_workbench";
-
             // Piece config
             PieceConfig config = new PieceConfig()
             {
                 PieceTable = "Hammer",
                 Category = WelraLio.PlayerPreferredCategory.Value,
-                CraftingStation = station,
+                CraftingStation = "piece_workbench",
                 Requirements = reg.Requirements
             };
 
