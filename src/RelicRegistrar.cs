@@ -1,7 +1,6 @@
 // WelraLio 
 using System.Collections.Generic;
 using UnityEngine;
-using Jotunn;
 using Jotunn.Configs;
 using Jotunn.Managers;
 using Jotunn.Entities;

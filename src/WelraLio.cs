@@ -1,9 +1,6 @@
 using BepInEx;
 using Jotunn.Configs;
-using Jotunn.Entities;
 using Jotunn.Managers;
-using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
