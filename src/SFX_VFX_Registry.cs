@@ -44,8 +44,8 @@ namespace WelraLio
 
 
         /// <summary>
-        /// All four out values are always assigned, possibly null. A null prefabName throws
-        /// ArgumentNullException from HashSet.Contains.
+        /// All four out values are always assigned, possibly null. A null prefabName is not in the
+        /// set, as HashSet.Contains accepts null, so it gets the stone effects.
         /// </summary>
         public static void GetEffects(string prefabName, out GameObject vfxPlace, out GameObject sfxPlace, out GameObject destroyVFX, out GameObject destroySFX)
         {
